@@ -16,6 +16,7 @@ namespace renbeRen.lmUI.Controls
         public MPlaceholder()
         {
             InitializeComponent();
+            Init();
         }
 
         private void Init()
