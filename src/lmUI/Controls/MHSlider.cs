@@ -6,6 +6,7 @@ namespace renbeRen.lmUI.Controls
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using lmCore;
     #endregion
 
     /// <summary>
@@ -13,15 +14,13 @@ namespace renbeRen.lmUI.Controls
     /// ThumbEndX (v = maximum). The Up and Down keys and the wheel are left to MSliderParam.
     /// </summary>
     [DefaultEvent("ValueChanged"), ToolboxItem(true)]
-    public class MHSlider : Control
+    public class MHSlider : MImageControl
     {
         #region Variables
 
         private short curr;
 
         private short _initUpperLimit;
-
-        private bool isHover;
 
         private bool isPressed;
 
@@ -110,12 +109,8 @@ namespace renbeRen.lmUI.Controls
 
         public MHSlider()
         {
-            SetStyle(ControlStyles.UserPaint, true);
-            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             SetStyle(ControlStyles.DoubleBuffer, true);
-            SetStyle(ControlStyles.ResizeRedraw, true);
             SetStyle(ControlStyles.Selectable, true);
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         /// <summary>
@@ -130,7 +125,7 @@ namespace renbeRen.lmUI.Controls
 
         private short Constrain(short value)
         {
-            return (short)Math.Max((short)0, Math.Min(value, _initUpperLimit));
+            return Math.Max((short)0, Utils.ConstrainMax(value, _initUpperLimit));
         }
 
         private int ThumbX
@@ -173,20 +168,6 @@ namespace renbeRen.lmUI.Controls
         {
             base.OnMouseUp(e);
             isPressed = false;
-            Invalidate();
-        }
-
-        protected override void OnMouseEnter(EventArgs e)
-        {
-            base.OnMouseEnter(e);
-            isHover = true;
-            Invalidate();
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            isHover = false;
             Invalidate();
         }
 

@@ -10,16 +10,16 @@ namespace renbeRen.lmUI.Controls
 
     /// <summary>
     /// A radio button drawn from images, with its Text centred over the image. Checking one
-    /// unchecks the other MRadioButtons of the same parent.
+    /// unchecks the other MRadioButtons of the same parent. No double buffering: under Mono a
+    /// double-buffered, transparent child of the double-buffered MNavigationBar never reaches the
+    /// screen.
     /// </summary>
     [DefaultEvent("CheckedChanged"), ToolboxItem(true)]
-    public class MRadioButton : Control
+    public class MRadioButton : MImageControl
     {
         #region Variables
 
         private bool _isChecked;
-
-        private bool isHover;
 
         public Image backNormal { get; set; }
 
@@ -68,18 +68,6 @@ namespace renbeRen.lmUI.Controls
             set { SetChecked(value, false); }
         }
 
-        /// <summary>
-        /// No double buffering: under Mono a double-buffered, transparent child of the
-        /// double-buffered MNavigationBar never reaches the screen.
-        /// </summary>
-        public MRadioButton()
-        {
-            SetStyle(ControlStyles.UserPaint, true);
-            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
-            SetStyle(ControlStyles.ResizeRedraw, true);
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-        }
-
         private void SetChecked(bool value, bool raiseEvent)
         {
             if (_isChecked == value)
@@ -114,20 +102,6 @@ namespace renbeRen.lmUI.Controls
             }
         }
 
-        protected override void OnMouseEnter(EventArgs e)
-        {
-            base.OnMouseEnter(e);
-            isHover = true;
-            Invalidate();
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            isHover = false;
-            Invalidate();
-        }
-
         protected override void OnPaint(PaintEventArgs pe)
         {
             Image back;
@@ -139,10 +113,7 @@ namespace renbeRen.lmUI.Controls
             {
                 back = _isChecked ? backChecked : (isHover ? backHover : backNormal);
             }
-            if (back != null)
-            {
-                pe.Graphics.DrawImage(back, isStretch ? ClientRectangle : new Rectangle(Point.Empty, back.Size));
-            }
+            DrawBack(pe.Graphics, back, isStretch);
             TextRenderer.DrawText(pe.Graphics, Text, Font, ClientRectangle, ForeColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             base.OnPaint(pe);
