@@ -34,6 +34,7 @@ namespace renbeRen.Tests {
                 param.upperLimit = 2;
                 Assert.Equal(2, param.v);
                 Assert.Equal("3 Hz", textBox.Text);
+                Assert.False(param.Controls["btnUp"].Enabled);
                 Ui.Type(textBox, "8 Hz", '\r');
                 Ui.Click(param.Controls["btnUp"]);
                 Assert.Equal(2, param.v);

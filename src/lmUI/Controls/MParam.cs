@@ -63,7 +63,7 @@ namespace renbeRen.lmUI.Controls
                 {
                     curr = value;
                     btnDown.Enabled = (curr > 0);
-                    btnUp.Enabled = (curr < max);
+                    btnUp.Enabled = (curr < _upperLimit);
                     UpdateLabel();
                     OnValueChanged();
                 }
@@ -77,7 +77,7 @@ namespace renbeRen.lmUI.Controls
                 value = Utils.ConstrainMax(value, _upperLimit);
                 curr = value;
                 btnDown.Enabled = (curr > 0);
-                btnUp.Enabled = (curr < max);
+                btnUp.Enabled = (curr < _upperLimit);
                 UpdateLabel();
             }
         }
@@ -94,7 +94,7 @@ namespace renbeRen.lmUI.Controls
                 value = Utils.ConstrainMax(value, max);
                 _upperLimit = value;
                 btnDown.Enabled = (curr > 0);
-                btnUp.Enabled = (curr < max);
+                btnUp.Enabled = (curr < _upperLimit);
                 if (_upperLimit < curr)
                 {
                     curr = _upperLimit;
@@ -233,7 +233,7 @@ namespace renbeRen.lmUI.Controls
             UpdateLabel();
 
             btnDown.Enabled = (curr > 0);
-            btnUp.Enabled = (curr < max);
+            btnUp.Enabled = (curr < _upperLimit);
         }
 
         public void UpdateLabel()
@@ -255,7 +255,7 @@ namespace renbeRen.lmUI.Controls
             {
                 curr++;
                 btnDown.Enabled = (curr > 0);
-                btnUp.Enabled = (curr < max);
+                btnUp.Enabled = (curr < _upperLimit);
                 UpdateLabel();
                 OnValueChanged();
             }
@@ -270,7 +270,7 @@ namespace renbeRen.lmUI.Controls
             {
                 curr--;
                 btnDown.Enabled = (curr > 0);
-                btnUp.Enabled = (curr < max);
+                btnUp.Enabled = (curr < _upperLimit);
                 UpdateLabel();
                 OnValueChanged();
             }
