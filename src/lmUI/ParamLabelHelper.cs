@@ -12,7 +12,7 @@ namespace renbeRen.lmUI {
     /// </summary>
     class ParamLabelHelper {
         public readonly static string Off = "Off";
-        public readonly static string FreqUint = "Hz";
+        public readonly static string FreqUnit = "Hz";
         const string Kilo = "k";
 
         public const short MaxMusicHpfFreqIndex = 143;
@@ -60,7 +60,7 @@ namespace renbeRen.lmUI {
             string t = text.Trim().ToLower();
             if(t == Off.ToLower()) { return 0; }
 
-            t = t.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            t = t.Replace(FreqUnit.ToLower(), string.Empty).Trim();
             float freq;
             Single unit = 1f;
             if(t.EndsWith(Kilo)) {
@@ -87,7 +87,7 @@ namespace renbeRen.lmUI {
             fbe = Utils.ConstrainMax(fbe, MaxMicFbeIndex);
             if(fbe > 0) {
                 // The label is one above the index, so indexes 1 to 7 show "2 Hz" to "8 Hz".
-                return string.Format("{0} {1}", fbe + 1, FreqUint);
+                return string.Format("{0} {1}", fbe + 1, FreqUnit);
             } else {
                 return Off;
             }
@@ -100,7 +100,7 @@ namespace renbeRen.lmUI {
             string t = text.Trim().ToLower();
             if(t == Off.ToLower()) { return 0; }
 
-            t = t.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            t = t.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             short f;
             if(short.TryParse(t, out f)) {
@@ -126,7 +126,7 @@ namespace renbeRen.lmUI {
             string t = text.Trim().ToLower();
             if(t == Off.ToLower()) { return 0; }
 
-            t = t.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            t = t.Replace(FreqUnit.ToLower(), string.Empty).Trim();
             float freq;
             Single unit = 1f;
             if(t.EndsWith(Kilo)) {
@@ -164,7 +164,7 @@ namespace renbeRen.lmUI {
             // For a low-pass filter, "Off" is the highest setting, not 0.
             if(t == Off.ToLower()) { return MaxEffectLpfFreqIndex; }
 
-            t = t.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            t = t.Replace(FreqUnit.ToLower(), string.Empty).Trim();
             float freq;
             Single unit = 1f;
             if(t.EndsWith(Kilo)) {
@@ -200,7 +200,7 @@ namespace renbeRen.lmUI {
             string t = text.Trim().ToLower();
             if(t == Off.ToLower()) { return 0; }
 
-            t = t.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            t = t.Replace(FreqUnit.ToLower(), string.Empty).Trim();
             float freq;
             Single unit = 1f;
             if(t.EndsWith(Kilo)) {
@@ -235,7 +235,7 @@ namespace renbeRen.lmUI {
             string t = text.Trim().ToLower();
             if(t == Off.ToLower()) { return MaxOutputLpfFreqIndex; }
 
-            t = t.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            t = t.Replace(FreqUnit.ToLower(), string.Empty).Trim();
             float freq;
             Single unit = 1f;
             if(t.EndsWith(Kilo)) {
