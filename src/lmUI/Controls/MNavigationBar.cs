@@ -49,7 +49,7 @@ namespace renbeRen.lmUI.Controls
         #endregion
 
         /// <summary>
-        /// Uset to set and get renbeRen.lmUI.Controls.PageItem
+        /// Used to set and get renbeRen.lmUI.Controls.PageItem
         /// </summary>
         public PageItem pageItem
         {
@@ -221,7 +221,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoMic.isAutoCheck = true;
             this.rdoMic.isChecked = false;
             this.rdoMic.isCheckInit = false;
-            this.rdoMic.isShowCheckedBackWhenDsiabled = true;
+            this.rdoMic.isShowCheckedBackWhenDisabled = true;
             this.rdoMic.isStretch = false;
             this.rdoMic.Location = new Point(0, 32);
             this.rdoMic.Name = "rdoMic";
@@ -239,7 +239,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoMusic.isAutoCheck = true;
             this.rdoMusic.isChecked = false;
             this.rdoMusic.isCheckInit = false;
-            this.rdoMusic.isShowCheckedBackWhenDsiabled = true;
+            this.rdoMusic.isShowCheckedBackWhenDisabled = true;
             this.rdoMusic.isStretch = false;
             this.rdoMusic.Location = new Point(0, 0);
             this.rdoMusic.Name = "rdoMusic";
@@ -257,7 +257,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoEffect.isAutoCheck = true;
             this.rdoEffect.isChecked = false;
             this.rdoEffect.isCheckInit = false;
-            this.rdoEffect.isShowCheckedBackWhenDsiabled = true;
+            this.rdoEffect.isShowCheckedBackWhenDisabled = true;
             this.rdoEffect.isStretch = false;
             this.rdoEffect.Location = new Point(0, 64);
             this.rdoEffect.Name = "rdoEffect";
@@ -275,7 +275,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoMainOutput.isAutoCheck = true;
             this.rdoMainOutput.isChecked = false;
             this.rdoMainOutput.isCheckInit = false;
-            this.rdoMainOutput.isShowCheckedBackWhenDsiabled = true;
+            this.rdoMainOutput.isShowCheckedBackWhenDisabled = true;
             this.rdoMainOutput.isStretch = false;
             this.rdoMainOutput.Location = new Point(0, 96);
             this.rdoMainOutput.Name = "rdoMainOutput";
@@ -293,7 +293,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoSubOutput.isAutoCheck = true;
             this.rdoSubOutput.isChecked = false;
             this.rdoSubOutput.isCheckInit = false;
-            this.rdoSubOutput.isShowCheckedBackWhenDsiabled = true;
+            this.rdoSubOutput.isShowCheckedBackWhenDisabled = true;
             this.rdoSubOutput.isStretch = false;
             this.rdoSubOutput.Location = new Point(0, 128);
             this.rdoSubOutput.Name = "rdoSubOutput";
@@ -311,7 +311,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoCenterOutput.isAutoCheck = true;
             this.rdoCenterOutput.isChecked = false;
             this.rdoCenterOutput.isCheckInit = false;
-            this.rdoCenterOutput.isShowCheckedBackWhenDsiabled = true;
+            this.rdoCenterOutput.isShowCheckedBackWhenDisabled = true;
             this.rdoCenterOutput.isStretch = false;
             this.rdoCenterOutput.Location = new Point(0, 160);
             this.rdoCenterOutput.Name = "rdoCenterOutput";
@@ -329,7 +329,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoSurOutput.isAutoCheck = true;
             this.rdoSurOutput.isChecked = false;
             this.rdoSurOutput.isCheckInit = false;
-            this.rdoSurOutput.isShowCheckedBackWhenDsiabled = true;
+            this.rdoSurOutput.isShowCheckedBackWhenDisabled = true;
             this.rdoSurOutput.isStretch = false;
             this.rdoSurOutput.Location = new Point(0, 192);
             this.rdoSurOutput.Name = "rdoSurOutput";
@@ -347,7 +347,7 @@ namespace renbeRen.lmUI.Controls
             this.rdoSystem.isAutoCheck = true;
             this.rdoSystem.isChecked = false;
             this.rdoSystem.isCheckInit = false;
-            this.rdoSystem.isShowCheckedBackWhenDsiabled = true;
+            this.rdoSystem.isShowCheckedBackWhenDisabled = true;
             this.rdoSystem.isStretch = false;
             this.rdoSystem.Location = new Point(0, 224);
             this.rdoSystem.Name = "rdoSystem";

@@ -383,7 +383,7 @@ namespace renbeRen.lmUI.Controls
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new Size(11, 7);
             this.btnUp.TabIndex = 1;
-            this.btnUp.userGDIPaint = true;
+            this.btnUp.useGDIPaint = true;
             this.btnUp.Click += new System.EventHandler(this.btn_Click);
             // 
             // btnDown
@@ -401,7 +401,7 @@ namespace renbeRen.lmUI.Controls
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new Size(11, 7);
             this.btnDown.TabIndex = 2;
-            this.btnDown.userGDIPaint = true;
+            this.btnDown.useGDIPaint = true;
             this.btnDown.Click += new System.EventHandler(this.btn_Click);
             // 
             // MParam

@@ -37,7 +37,7 @@ namespace renbeRen.lmUI.Controls
         /// <summary>
         /// A disabled button that is checked shows backChecked instead of backDisabled.
         /// </summary>
-        public bool isShowCheckedBackWhenDsiabled { get; set; }
+        public bool isShowCheckedBackWhenDisabled { get; set; }
 
         /// <summary>
         /// A left click on an enabled button checks it.
@@ -107,7 +107,7 @@ namespace renbeRen.lmUI.Controls
             Image back;
             if (!Enabled)
             {
-                back = (_isChecked && isShowCheckedBackWhenDsiabled) ? backChecked : backDisabled;
+                back = (_isChecked && isShowCheckedBackWhenDisabled) ? backChecked : backDisabled;
             }
             else
             {
