@@ -74,8 +74,7 @@ namespace renbeRen.lmUI {
             // float.TryParse follows the current culture, so the decimal separator depends on the
             // machine.
             if(float.TryParse(t, out freq)) {
-                short i = lmEQData.CalcFilterFreqIndex(freq * unit);
-                return i;
+                return lmEQData.CalcFilterFreqIndex(freq * unit);
             } else {
                 return -1;
             }
@@ -137,8 +136,7 @@ namespace renbeRen.lmUI {
                 }
             }
             if(float.TryParse(t, out freq)) {
-                short i = lmEQData.CalcFilterFreqIndex(freq * unit);
-                return i;
+                return lmEQData.CalcFilterFreqIndex(freq * unit);
             } else {
                 return -1;
             }
@@ -211,8 +209,7 @@ namespace renbeRen.lmUI {
                 }
             }
             if(float.TryParse(t, out freq)) {
-                short i = lmEQData.CalcFilterFreqIndex(freq * unit);
-                return i;
+                return lmEQData.CalcFilterFreqIndex(freq * unit);
             } else {
                 return -1;
             }
